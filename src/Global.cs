@@ -304,6 +304,13 @@ namespace WiPS {
         #region Sistema
 
         /// <summary>
+        /// Win32 error codes read after a failed FindFirstFile or FindNextFile.
+        /// </summary>
+        public const int ERROR_FILE_NOT_FOUND = 2;
+        public const int ERROR_ACCESS_DENIED = 5;
+        public const int ERROR_NO_MORE_FILES = 18;
+
+        /// <summary>
         /// CharSet.Auto marshals the file name as a Unicode string on Windows NT-based systems.
         /// </summary>
         [DllImport("shell32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]

@@ -123,10 +123,9 @@ namespace WiPS
                     }
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
-                    // The splash runs its own message loop first; the main window starts only
-                    // after it closes.
+                    // The splash runs its own message loop first and creates the main window;
+                    // the main window starts only after it closes.
                     Application.Run(new Splash());
-                    Application.ExitThread();
                     Application.Run(Global.mf);
                 }
             }

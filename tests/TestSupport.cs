@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WiPS;
+using Xunit;
+
+// The program keeps its state in static fields (Global), so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WiPS.Tests {
+    static class TestSupport {
+
+        public const string Menu =
+            "<start><files>" +
+            "<files name=\"Utilità\">" +
+            "<file name=\"Shell\"><path>sh.exe</path><icon>sh.ico</icon></file>" +
+            "<file name=\"Cartella\"><path>docs</path></file>" +
+            "</files>" +
+            "<file name=\"Note\"><path>note.txt</path></file>" +
+            "</files><configuration ide=\"Configurazione\" /></start>";
+
+        /// <summary>
+        /// Writes a menu file named after its language into a new folder, which also becomes the
+        /// executable folder, and loads it as Program.Main does.
+        /// </summary>
+        public static string LoadMenu(string xml) {
+            string folder = Path.Combine(Path.GetTempPath(), "wips-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "it-IT.xml");
+            File.WriteAllText(file, xml);
+            Global.exeDirectory = folder;
+            Global.xmldoc = new System.Xml.XmlDocument();
+            Assert.True(Global.loading(file));
+            return file;
+        }
+
+        /// <summary>
+        /// Forms post their events through this context, as under Application.Run.
+        /// </summary>
+        public static void UseFormsContext() {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public static T Field<T>(object owner, string name) {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object owner, string name, params object[] args) {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds or the time is up.
+        /// </summary>
+        public static bool PumpUntil(Func<bool> condition, int seconds) {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition()) {
+                if (DateTime.Now > end) {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+}
