@@ -164,8 +164,13 @@ namespace WiPS
                 this.fillTreeView();
 
                 // The check mark moves from the previously remembered item to the clicked one, so
-                // only one language appears checked at a time.
-                Global.selectedLanguage.Checked = false;
+                // only one language appears checked at a time. None is remembered when the culture
+                // matched no language file.
+                if (Global.selectedLanguage != null)
+                {
+                    Global.selectedLanguage.Checked = false;
+                }
+
                 ((ToolStripMenuItem)sender).Checked = true;
                 Global.selectedLanguage = (ToolStripMenuItem)sender;
 
