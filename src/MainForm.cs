@@ -75,6 +75,14 @@ namespace WiPS
 
             this.fillTreeView();
 
+            // The watcher follows the loaded menu file, so that a change made to it by another
+            // program reloads the tree.
+            if (!Global.xmlFileName.Equals(string.Empty))
+            {
+                this.fileSystemWatcher.Path = Path.GetDirectoryName(Path.GetFullPath(Global.xmlFileName));
+                this.fileSystemWatcher.Filter = Path.GetFileName(Global.xmlFileName);
+            }
+
             // PATCH per visualizzazione menuTreeview e sottonodi
             if (this.menuTreeView.Nodes.Count > 0 && this.menuTreeView.Nodes[0] != null)
             {
