@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -6,7 +5,6 @@ namespace WiPS {
     /// <summary>
     /// The find data that FindFirstFile and FindNextFile fill in, laid out as in the Win32 API.
     /// </summary>
-    [Serializable]
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
     public class WIN32_FIND_DATA {
         public FileAttributes dwFileAttributes;

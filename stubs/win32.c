@@ -68,8 +68,6 @@ static int next_match(FIND *find, WIN32_FIND_DATA *data)
             if (S_ISDIR(info.st_mode)) {
                 data->dwFileAttributes = FILE_ATTRIBUTE_DIRECTORY;
             }
-            data->nFileSizeHigh = (uint32_t)((uint64_t)info.st_size >> 32);
-            data->nFileSizeLow = (uint32_t)info.st_size;
         }
         if (entry->d_name[0] == '.') {
             data->dwFileAttributes |= FILE_ATTRIBUTE_HIDDEN;
