@@ -74,14 +74,7 @@ namespace WiPS
             this.repaint();
 
             this.fillTreeView();
-
-            // The watcher follows the loaded menu file, so that a change made to it by another
-            // program reloads the tree.
-            if (!Global.xmlFileName.Equals(string.Empty))
-            {
-                this.fileSystemWatcher.Path = Path.GetDirectoryName(Path.GetFullPath(Global.xmlFileName));
-                this.fileSystemWatcher.Filter = Path.GetFileName(Global.xmlFileName);
-            }
+            this.watchMenuFile();
 
             // PATCH per visualizzazione menuTreeview e sottonodi
             if (this.menuTreeView.Nodes.Count > 0 && this.menuTreeView.Nodes[0] != null)
@@ -140,6 +133,23 @@ namespace WiPS
         }
 
         /// <summary>
+        /// Point the watcher at the loaded menu file, so that a change made to it by another
+        /// program reloads the tree.
+        /// </summary>
+        private void watchMenuFile()
+        {
+            if (!Global.xmlFileName.Equals(string.Empty))
+            {
+                // Under Mono a running watcher keeps the filter it started with, so it is stopped
+                // while the filter and then the path are set.
+                this.fileSystemWatcher.EnableRaisingEvents = false;
+                this.fileSystemWatcher.Filter = Path.GetFileName(Global.xmlFileName);
+                this.fileSystemWatcher.Path = Path.GetDirectoryName(Path.GetFullPath(Global.xmlFileName));
+                this.fileSystemWatcher.EnableRaisingEvents = true;
+            }
+        }
+
+        /// <summary>
         /// Hide the form when it loses the focus.
         /// </summary>
         /// <param name="sender">The sender.</param>
@@ -170,6 +180,7 @@ namespace WiPS
                 this.Cursor = Cursors.WaitCursor;
                 this.repaint();
                 this.fillTreeView();
+                this.watchMenuFile();
 
                 // The check mark moves from the previously remembered item to the clicked one, so
                 // only one language appears checked at a time. None is remembered when the culture
@@ -496,6 +507,9 @@ namespace WiPS
         {
             this.Cursor = Cursors.WaitCursor;
             this.menuTreeView.Hide();
+            // The tray icon is hidden first: left shown, it is torn down after the display has
+            // closed, and on Windows it would stay in the tray.
+            this.wipsNotifyIcon.Visible = false;
             Application.Exit();
         }
 

@@ -14,8 +14,10 @@ namespace WiPS {
         }
 
         private void Splash_Shown(object sender, EventArgs e) {
-            // The splash is painted before the main window takes its time to load.
+            // The splash is painted, and its pending paints run, before the main window takes its
+            // time to load.
             Refresh();
+            Application.DoEvents();
             Global.mf = new MainForm();
             Close();
         }

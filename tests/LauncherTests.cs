@@ -56,6 +56,25 @@ namespace WiPS.Tests {
         }
 
         [Fact]
+        public void EsciEndsTheMessageLoopWithTheTrayIconHidden() {
+            TestSupport.LoadMenu(TestSupport.Menu);
+            bool timedOut = false;
+
+            using (var form = new MainForm())
+            using (var timeout = new Timer { Interval = 20000 }) {
+                var trayIcon = TestSupport.Field<NotifyIcon>(form, "wipsNotifyIcon");
+                form.Shown += (sender, e) => TestSupport.Call(form, "esciButton_Click", form, EventArgs.Empty);
+                timeout.Tick += (sender, e) => { timedOut = true; form.Close(); };
+                timeout.Start();
+
+                Application.Run(form);
+
+                Assert.False(timedOut);
+                Assert.False(trayIcon.Visible);
+            }
+        }
+
+        [Fact]
         public void PathsAreStoredRelativeToTheExecutableFolder() {
             char s = Path.DirectorySeparatorChar;
             Global.exeDirectory = s + "drive" + s + "WiPS";

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using WiPS;
@@ -20,6 +22,30 @@ namespace WiPS.Tests {
 
                 Assert.True(TestSupport.PumpUntil(() => tree.Nodes[0].Nodes.Count == 3, 30));
                 Assert.Equal("Nuovo", tree.Nodes[0].Nodes[2].Text);
+            }
+        }
+
+        [Fact]
+        public void AfterALanguageSwitchTheWatcherFollowsTheNewlyLoadedFile() {
+            string italian = TestSupport.LoadMenu(TestSupport.Menu);
+            string english = Path.Combine(Path.GetDirectoryName(italian), "en-US.xml");
+            File.WriteAllText(english, TestSupport.Menu.Replace("Note", "Notes"));
+            Global.languages = new List<Language> { new Language { name = "English", filename = english } };
+            TestSupport.UseFormsContext();
+
+            using (var form = new MainForm()) {
+                form.Show();
+                TreeView tree = TestSupport.Field<TreeView>(form, "menuTreeView");
+                var lingua = TestSupport.Field<ToolStripMenuItem>(form, "linguaToolStripMenuItem");
+                TestSupport.Call(form, "linguaToolStripMenuItem_Click", lingua.DropDownItems[0], EventArgs.Empty);
+                Assert.Equal("Notes", tree.Nodes[0].Nodes[1].Text);
+
+                File.WriteAllText(italian, TestSupport.Menu.Replace("Note", "Vecchio"));
+                Assert.False(TestSupport.PumpUntil(() => tree.Nodes[0].Nodes[1].Text != "Notes", 3));
+
+                File.WriteAllText(english, TestSupport.Menu.Replace("Note", "Nuovo"));
+                Assert.True(TestSupport.PumpUntil(() => tree.Nodes[0].Nodes[1].Text == "Nuovo", 30));
+                Assert.Equal(english, Global.xmlFileName);
             }
         }
     }
