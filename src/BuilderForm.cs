@@ -383,6 +383,10 @@ namespace WiPS {
                     // visualizzo il contenuto di path e icon
                     if (xmlElement != null) {
 
+                        // un elemento senza path o icon mostra le caselle vuote
+                        propertyPathTextBox.Text = "";
+                        propertyIconTextBox.Text = "";
+
                         // cerco i tag giusti
                         // NB l'ordine dei parametri è importante
                         if (xmlElement.HasChildNodes) {
@@ -398,9 +402,6 @@ namespace WiPS {
                             if (icon != null && icon.LocalName.Equals("icon")) {
                                 propertyIconTextBox.Text = icon.InnerText;
                             }
-                        } else {
-                            propertyPathTextBox.Text = "";
-                            propertyIconTextBox.Text = "";
                         }
 
                     }
@@ -437,8 +438,8 @@ namespace WiPS {
                     copiaToolStripButton.Enabled = tagliaToolStripButton.Enabled = eliminaToolStripButton.Enabled = true;
                 }
 
-                // abilito/disabilito il tasto paste
-                if (Global.inMemory) {
+                // abilito/disabilito il tasto paste (solo in una categoria, come il tasto nuovo)
+                if (Global.inMemory && Global.selectedXmlNode.LocalName.Equals("files")) {
                     incollaToolStripMenuItem.Enabled = incollaToolStripMenuItem1.Enabled = incollaToolStripButton.Enabled = true;
                 } else {
                     incollaToolStripMenuItem.Enabled = incollaToolStripMenuItem1.Enabled = incollaToolStripButton.Enabled = false;
@@ -665,9 +666,9 @@ namespace WiPS {
 
                 openFileDialog.FilterIndex = Global.bldFCDFilterIndex;
                 openFileDialog.Title = Global.bldFCDTitle;
-                // Equals compares the whole flag set, so the branch is taken only when Directory
-                // is the single attribute. GetAttributes throws if the path does not exist.
-                if (File.GetAttributes(Global.relativeToAbsolute(originalPath)).Equals(FileAttributes.Directory)) {
+                // An existing folder is the starting folder; anything else, a missing file too,
+                // starts at its parent.
+                if (Directory.Exists(Global.relativeToAbsolute(originalPath))) {
                     openFileDialog.InitialDirectory = Global.relativeToAbsolute(originalPath);
                     openFileDialog.FileName = "";
                 } else {
@@ -736,7 +737,7 @@ namespace WiPS {
             openFileDialog.Title = Global.bldICDTitle;
 
             string originalPath = propertyIconTextBox.Text;
-            if (File.GetAttributes(Global.relativeToAbsolute(originalPath)).Equals(FileAttributes.Directory)) {
+            if (Directory.Exists(Global.relativeToAbsolute(originalPath))) {
                 openFileDialog.InitialDirectory = Global.relativeToAbsolute(originalPath);
                 openFileDialog.FileName = "";
             } else {
@@ -818,12 +819,14 @@ namespace WiPS {
                 Global.selectedNode.Nodes.Add(Global.inMemoryNode);
                 Global.selectedNode = Global.inMemoryNode;
 
-                if (Global.selectedNode.Tag == null) {
-                    Global.selectedNode.Tag = new BuilderTreeNodeValue();
-                }
-
+                // una copia condivide i tag dell'originale: il nodo incollato ne ha uno suo,
+                // e i figli sono ricostruiti dall'XML incollato
+                Global.selectedNode.Tag = new BuilderTreeNodeValue();
                 ((BuilderTreeNodeValue)Global.selectedNode.Tag).key = Global.selectedNode.Name;
                 ((BuilderTreeNodeValue)Global.selectedNode.Tag).xmlElement = Global.selectedXmlNode;
+                Global.selectedNode.Nodes.Clear();
+                navigateNode(Global.selectedXmlNode);
+                Global.selectedNode = Global.inMemoryNode;
 
                 renderNode();
 
@@ -840,12 +843,14 @@ namespace WiPS {
         }
 
         private void copiaToolStripMenuItem_Click(object sender, EventArgs e) {
-            // Both clones are deep, and they are independent of the source. The cloned tree node's
-            // tag, however, may still point to the source's XML, which is why paste resets it.
+            // Both clones are deep, but the cloned tree nodes share the source's tags, which is why
+            // paste gives the pasted nodes tags of their own.
             Global.inMemoryNode = (TreeNode)Global.selectedNode.Clone();
             Global.inMemoryXmlNode = Global.selectedXmlNode.CloneNode(true);
-            Global.inMemory = incollaToolStripButton.Enabled = incollaToolStripMenuItem.Enabled =
-                incollaToolStripMenuItem1.Enabled = true;
+            Global.inMemory = true;
+            // si incolla solo in una categoria, come per i nuovi elementi
+            incollaToolStripButton.Enabled = incollaToolStripMenuItem.Enabled =
+                incollaToolStripMenuItem1.Enabled = Global.selectedXmlNode.LocalName.Equals("files");
         }
 
         private void eliminaToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1108,8 +1113,12 @@ namespace WiPS {
                 Global.xmldoc.Save(Global.xmlFileName);
 
                 // aggiorno il menu della mainForm
+                // fillTreeView sposta Global.selectedNode sull'albero della mainForm: il builder
+                // riprende il suo nodo selezionato
                 if(Owner != null && Owner is MainForm) {
+                    TreeNode selectedNode = Global.selectedNode;
                     ((MainForm)Owner).fillTreeView();
+                    Global.selectedNode = selectedNode;
                 }
 
                 Cursor = oldCursor;
@@ -1487,17 +1496,10 @@ namespace WiPS {
                 indexTextBox_Leave(sender, e);
             }
         }
-        /// <summary>
-        /// Changing index also renames the tree node's label. The same happens for ide, while the
-        /// other attributes only update the XML.
-        /// </summary>
         private void indexTextBox_Leave(object sender, EventArgs e) {
             // The attribute is assumed to still exist on the tagged node, because this box is
             // created only when it was present.
             if (languageTreeView.SelectedNode.Tag != null) {
-                // nel nodo della TreeView
-                languageTreeView.SelectedNode.Text = ((TextBox)sender).Text;
-
                 // nel nodo dell'XML
                 ((XmlNode)languageTreeView.SelectedNode.Tag).Attributes["index"].Value = ((TextBox)sender).Text;
 

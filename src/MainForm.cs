@@ -877,7 +877,11 @@ namespace WiPS
             var buildForm = new BuilderForm();
             // While the modal dialog is open, the main form is deactivated. The Deactivate handler
             // was removed just above so that the form isn't hidden behind its own dialog.
+            // The builder refreshes the tree when it saves; a reload by the watcher would detach
+            // the XML nodes it is editing, so the watcher is silent while it is open.
+            this.fileSystemWatcher.EnableRaisingEvents = false;
             buildForm.ShowDialog(this);
+            this.fileSystemWatcher.EnableRaisingEvents = true;
 
             // readding the event handler to close the form on deactivation
             this.Deactivate += this.MainForm_Deactivate;

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using WiPS;
@@ -49,6 +51,33 @@ namespace WiPS.Tests {
 
         public static void Call(object owner, string name, params object[] args) {
             owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Opens a modal form and, from within its message loop, runs the steps on it and closes
+        /// it. A failed step is thrown once the form has closed.
+        /// </summary>
+        public static void WhileShown<T>(Action open, Action<T> steps) where T : Form {
+            Exception failure = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 }) {
+                timer.Tick += (sender, e) => {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (form != null) {
+                        timer.Stop();
+                        try {
+                            steps(form);
+                        } catch (Exception ex) {
+                            failure = ex;
+                        }
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (failure != null) {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
         }
 
         /// <summary>
