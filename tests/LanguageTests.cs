@@ -10,10 +10,6 @@ using Xunit;
 namespace WiPS.Tests {
     public class LanguageTests {
 
-        static string LanguageFile(string name) {
-            return Path.Combine(Path.GetDirectoryName(typeof(Global).Assembly.Location), Global.langPath, name + ".xml");
-        }
-
         static string Configuration(string inner) {
             return "<start><files /><configuration ide=\"Configurazione\">" + inner + "</configuration></start>";
         }
@@ -21,7 +17,7 @@ namespace WiPS.Tests {
         [Fact]
         public void LoadingALanguageFileTakesTheProgramTextsFromIt() {
             Global.xmldoc = new XmlDocument();
-            Assert.True(Global.loading(LanguageFile("en-US")));
+            Assert.True(Global.loading(TestSupport.LanguageFile("en-US")));
 
             Assert.False(Global.hasEmptyDoc);
             Assert.Equal("Documents", Global.documents);
@@ -40,7 +36,7 @@ namespace WiPS.Tests {
             Assert.Equal("Copyright (C) 2005-2007 - Giorgio Mantesi", Global.copyright);
             Assert.StartsWith("|=====", Global.help);
 
-            Assert.True(Global.loading(LanguageFile("it-IT")));
+            Assert.True(Global.loading(TestSupport.LanguageFile("it-IT")));
             Assert.Equal("Documenti", Global.documents);
             Assert.Equal("Esci", Global.exitButton);
         }
@@ -49,12 +45,12 @@ namespace WiPS.Tests {
         public void ChoosingAnotherLanguageInTheLinguaMenuReloadsTheTexts() {
             // A culture that matches no language file marks none of them.
             Global.languages = new List<Language> {
-                new Language { name = "italiano", filename = LanguageFile("it-IT") },
-                new Language { name = "English", filename = LanguageFile("en-US") }
+                new Language { name = "italiano", filename = TestSupport.LanguageFile("it-IT") },
+                new Language { name = "English", filename = TestSupport.LanguageFile("en-US") }
             };
             Global.selectedLanguage = null;
             Global.xmldoc = new XmlDocument();
-            Assert.True(Global.loading(LanguageFile("en-US")));
+            Assert.True(Global.loading(TestSupport.LanguageFile("en-US")));
 
             using (var form = new MainForm()) {
                 var lingua = TestSupport.Field<ToolStripMenuItem>(form, "linguaToolStripMenuItem");
@@ -74,7 +70,7 @@ namespace WiPS.Tests {
 
         [Fact]
         public void EditingAValueInTheBuilderLinguaTabAndSavingWritesItIntoTheFile() {
-            string file = TestSupport.LoadMenu(File.ReadAllText(LanguageFile("it-IT")));
+            string file = TestSupport.LoadMenu(File.ReadAllText(TestSupport.LanguageFile("it-IT")));
 
             using (var builder = new BuilderForm()) {
                 builder.Show();

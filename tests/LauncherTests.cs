@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
-using System.Reflection;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WiPS;
 using Xunit;
@@ -14,13 +17,56 @@ namespace WiPS.Tests {
             TextWriter console = Console.Out;
             Console.SetOut(output);
             try {
-                MethodInfo main = typeof(Global).Assembly.GetType("WiPS.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-                main.Invoke(null, new object[] { new[] { "HELP" } });
+                TestSupport.RunMain("HELP");
             } finally {
                 Console.SetOut(console);
             }
             Assert.Contains(Global.help, output.ToString());
             Assert.Contains("wips.exe [xml menu]", output.ToString());
+        }
+
+        [Fact]
+        public void StartingWithoutArgumentLoadsTheFileOfTheCultureOrElseEnglish() {
+            // Main looks for the language folder beside the executable, here the test host; the
+            // language path leads from there to the files the build copied.
+            char separator = Path.DirectorySeparatorChar;
+            string local = Path.GetDirectoryName(TestSupport.LanguageFile("it-IT"));
+            int depth = Path.GetDirectoryName(Application.ExecutablePath).Split(separator).Length - 1;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Global.langPath = string.Concat(Enumerable.Repeat(".." + separator, depth)) + local.TrimStart(separator);
+            try {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+                TestSupport.RunMain();
+                Assert.Equal(Path.Combine(local, "it-IT.xml"), Path.GetFullPath(Global.xmlFileName));
+                Assert.Equal("it-IT", Global.lang);
+                Assert.Equal("Documenti", Global.documents);
+
+                // No language file for de-DE: English is loaded and becomes the culture.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                TestSupport.RunMain();
+                Assert.Equal(Path.Combine(local, "en-US.xml"), Path.GetFullPath(Global.xmlFileName));
+                Assert.Equal("en-US", Global.lang);
+                Assert.Equal("en-US", Global.cultureInfo.Name);
+                Assert.Equal("Documents", Global.documents);
+            } finally {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Global.langPath = "local";
+            }
+        }
+
+        [Fact]
+        public void StartingWithAMenuFileLoadsItAndTakesItsFolderAsTheLanguageFolder() {
+            string folder = Path.GetDirectoryName(TestSupport.LoadMenu(TestSupport.Menu));
+            string menu = Path.Combine(folder, "en-US.xml");
+            File.WriteAllText(menu, TestSupport.Menu.Replace("Note", "Notes"));
+            try {
+                TestSupport.RunMain(menu);
+                Assert.Equal(menu, Global.xmlFileName);
+                Assert.Equal(folder, Global.langPath);
+                Assert.Equal("Notes", Global.xmldoc.SelectSingleNode("/start/files/file/@name").Value);
+            } finally {
+                Global.langPath = "local";
+            }
         }
 
         [Fact]
@@ -56,12 +102,53 @@ namespace WiPS.Tests {
         }
 
         [Fact]
+        public void EnterOnAnEntryRunsItsTarget() {
+            string folder = Path.GetDirectoryName(TestSupport.LoadMenu(TestSupport.Menu.Replace("sh.exe", "run.sh")));
+            string script = Path.Combine(folder, "run.sh");
+            string done = Path.Combine(folder, "done");
+            File.WriteAllText(script, "#!/bin/sh\ntouch '" + done + "'\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+
+            using (var form = new MainForm()) {
+                TreeView tree = TestSupport.Field<TreeView>(form, "menuTreeView");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                TestSupport.Call(form, "menuTreeView_KeyUp", tree, new KeyEventArgs(Keys.Return));
+
+                Assert.True(TestSupport.PumpUntil(() => File.Exists(done), 30));
+            }
+        }
+
+        [Fact]
+        public void TheAboutBoxOfTheLauncherAndOfTheBuilderShowsTheLoadedTexts() {
+            TestSupport.LoadMenu(File.ReadAllText(TestSupport.LanguageFile("it-IT")));
+            const string title = "Informazioni su Windows Pen-drive Suite 2007";
+            const string copyright = "Copyright (C) 2005-2007 - Giorgio Mantesi";
+
+            using (var form = new MainForm()) {
+                TestSupport.WhileShown<AboutBox>(
+                    () => TestSupport.Call(form, "helpButton_Click", form, EventArgs.Empty),
+                    box => {
+                        Assert.Equal(title, TestSupport.Field<Label>(box, "titoloLabel").Text);
+                        Assert.Equal("Versione 1.0.0", TestSupport.Field<Label>(box, "versioneLabel").Text);
+                        Assert.Equal(copyright, TestSupport.Field<Label>(box, "copyrightLabel").Text);
+                        TestSupport.Call(box, "licenzaButton_Click", box, EventArgs.Empty);
+                        Assert.Equal(copyright, TestSupport.Field<TextBox>(box, "descrizioneTextBox").Text);
+                    });
+            }
+            using (var builder = new BuilderForm()) {
+                TestSupport.WhileShown<AboutBox>(
+                    () => TestSupport.Call(builder, "informazioniSuWiPSBuilderToolStripMenuItem_Click", builder, EventArgs.Empty),
+                    box => Assert.Equal(title, box.Text));
+            }
+        }
+
+        [Fact]
         public void EsciEndsTheMessageLoopWithTheTrayIconHidden() {
             TestSupport.LoadMenu(TestSupport.Menu);
             bool timedOut = false;
 
             using (var form = new MainForm())
-            using (var timeout = new Timer { Interval = 20000 }) {
+            using (var timeout = new System.Windows.Forms.Timer { Interval = 20000 }) {
                 var trayIcon = TestSupport.Field<NotifyIcon>(form, "wipsNotifyIcon");
                 form.Shown += (sender, e) => TestSupport.Call(form, "esciButton_Click", form, EventArgs.Empty);
                 timeout.Tick += (sender, e) => { timedOut = true; form.Close(); };

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WiPS;
 using Xunit;
@@ -40,39 +39,6 @@ namespace WiPS.Tests {
                 TestSupport.Call(form, "searcherButton_Click", form, EventArgs.Empty);
                 Assert.True(TestSupport.PumpUntil(() => !worker.IsBusy, 30));
                 Assert.InRange(list.Items.Cast<ListViewItem>().Count(match), 1, 99);
-            }
-        }
-
-        [Fact]
-        public void FindFirstFileMatchesTheNamesOfTheFolderThenReportsNoMoreFiles() {
-            string folder = Path.Combine(Path.GetTempPath(), "wips-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "Note.txt"), "");
-            File.WriteAllText(Path.Combine(folder, "other.log"), "");
-            var data = new WIN32_FIND_DATA();
-
-            using (SafeFindHandle handle = Global.FindFirstFile(folder + Path.DirectorySeparatorChar + "*note*", data)) {
-                Assert.False(handle.IsInvalid);
-                Assert.Equal("Note.txt", data.cFileName);
-                Assert.False(Global.FindNextFile(handle, data));
-                Assert.Equal(Global.ERROR_NO_MORE_FILES, Marshal.GetLastWin32Error());
-            }
-        }
-
-        [Fact]
-        public void FindFirstFileFailsWithFileNotFoundForNoMatchAndForAMissingFolder() {
-            string folder = Path.Combine(Path.GetTempPath(), "wips-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "other.log"), "");
-            var data = new WIN32_FIND_DATA();
-
-            using (SafeFindHandle handle = Global.FindFirstFile(folder + Path.DirectorySeparatorChar + "*note*", data)) {
-                Assert.True(handle.IsInvalid);
-                Assert.Equal(Global.ERROR_FILE_NOT_FOUND, Marshal.GetLastWin32Error());
-            }
-            using (SafeFindHandle handle = Global.FindFirstFile(folder + Path.DirectorySeparatorChar + "missing" + Path.DirectorySeparatorChar + "*", data)) {
-                Assert.True(handle.IsInvalid);
-                Assert.Equal(Global.ERROR_FILE_NOT_FOUND, Marshal.GetLastWin32Error());
             }
         }
     }

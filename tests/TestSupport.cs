@@ -39,6 +39,37 @@ namespace WiPS.Tests {
         }
 
         /// <summary>
+        /// A language file that the build copies beside wips.exe.
+        /// </summary>
+        public static string LanguageFile(string name) {
+            return Path.Combine(Path.GetDirectoryName(typeof(Global).Assembly.Location), Global.langPath, name + ".xml");
+        }
+
+        /// <summary>
+        /// Runs Program.Main on this thread and closes the launcher once it is up. The run then
+        /// gives up the single-instance mutex, as an ending process does.
+        /// </summary>
+        public static void RunMain(params string[] args) {
+            Type program = typeof(Global).Assembly.GetType("WiPS.Program");
+            Global.mf = null;
+            Global.xmldoc = new System.Xml.XmlDocument();
+            EventHandler closeLauncher = (sender, e) => {
+                if (Global.mf != null && Global.mf.Visible) {
+                    Global.mf.Close();
+                }
+            };
+            Application.Idle += closeLauncher;
+            try {
+                program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+            } finally {
+                Application.Idle -= closeLauncher;
+                var mutex = (Mutex)program.GetField("m", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                mutex.ReleaseMutex();
+                mutex.Close();
+            }
+        }
+
+        /// <summary>
         /// Forms post their events through this context, as under Application.Run.
         /// </summary>
         public static void UseFormsContext() {
@@ -55,21 +86,25 @@ namespace WiPS.Tests {
 
         /// <summary>
         /// Opens a modal form and, from within its message loop, runs the steps on it and closes
-        /// it. A failed step is thrown once the form has closed.
+        /// it unless they answered it. A failed step is thrown once the form has closed.
         /// </summary>
         public static void WhileShown<T>(Action open, Action<T> steps) where T : Form {
             Exception failure = null;
+            bool shown = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 }) {
                 timer.Tick += (sender, e) => {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    T form = Application.OpenForms.OfType<T>().LastOrDefault();
                     if (form != null) {
                         timer.Stop();
+                        shown = true;
                         try {
                             steps(form);
                         } catch (Exception ex) {
                             failure = ex;
                         }
-                        form.Close();
+                        if (form.DialogResult == DialogResult.None) {
+                            form.Close();
+                        }
                     }
                 };
                 timer.Start();
@@ -78,6 +113,17 @@ namespace WiPS.Tests {
             if (failure != null) {
                 ExceptionDispatchInfo.Capture(failure).Throw();
             }
+            Assert.True(shown, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>
+        /// Types a file name into an open file dialog and presses its Open or Save button (Mono's
+        /// dialog, reached by its private members).
+        /// </summary>
+        public static void Choose(FileDialog dialog, string file) {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
         }
 
         /// <summary>
