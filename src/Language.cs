@@ -15,7 +15,8 @@ namespace WiPS {
         public string filename;
 
         /// <summary>
-        /// True for the language of the current culture.
+        /// True for the language of the current culture; the launcher's repaint then marks the
+        /// language whose file is loaded.
         /// </summary>
         public bool selected;
     }

@@ -117,11 +117,14 @@ namespace WiPS
 
                     newLanguageMenuItem.Tag = currentLanguage;
                     newLanguageMenuItem.Click += this.linguaToolStripMenuItem_Click;
+                    // The language whose file is loaded is the selected one, also after an en-US
+                    // fallback or a switch.
+                    currentLanguage.selected = currentLanguage.filename.Equals(Global.xmlFileName);
 
                     if (currentLanguage.selected)
                     {
-                        // The item for the language marked as selected is remembered, so that a
-                        // later switch can uncheck it.
+                        // The item for the selected language is checked and remembered.
+                        newLanguageMenuItem.Checked = true;
                         Global.selectedLanguage = newLanguageMenuItem;
                     }
 
@@ -181,17 +184,6 @@ namespace WiPS
                 this.repaint();
                 this.fillTreeView();
                 this.watchMenuFile();
-
-                // The check mark moves from the previously remembered item to the clicked one, so
-                // only one language appears checked at a time. None is remembered when the culture
-                // matched no language file.
-                if (Global.selectedLanguage != null)
-                {
-                    Global.selectedLanguage.Checked = false;
-                }
-
-                ((ToolStripMenuItem)sender).Checked = true;
-                Global.selectedLanguage = (ToolStripMenuItem)sender;
 
                 this.Cursor = oldCursor;
             }
@@ -878,10 +870,11 @@ namespace WiPS
             // While the modal dialog is open, the main form is deactivated. The Deactivate handler
             // was removed just above so that the form isn't hidden behind its own dialog.
             // The builder refreshes the tree when it saves; a reload by the watcher would detach
-            // the XML nodes it is editing, so the watcher is silent while it is open.
+            // the XML nodes it is editing, so the watcher is silent while it is open. Its Apri and
+            // Salva con nome may change the menu file, so the watcher then follows that file.
             this.fileSystemWatcher.EnableRaisingEvents = false;
             buildForm.ShowDialog(this);
-            this.fileSystemWatcher.EnableRaisingEvents = true;
+            this.watchMenuFile();
 
             // readding the event handler to close the form on deactivation
             this.Deactivate += this.MainForm_Deactivate;

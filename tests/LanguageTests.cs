@@ -43,12 +43,10 @@ namespace WiPS.Tests {
 
         [Fact]
         public void ChoosingAnotherLanguageInTheLinguaMenuReloadsTheTexts() {
-            // A culture that matches no language file marks none of them.
             Global.languages = new List<Language> {
                 new Language { name = "italiano", filename = TestSupport.LanguageFile("it-IT") },
                 new Language { name = "English", filename = TestSupport.LanguageFile("en-US") }
             };
-            Global.selectedLanguage = null;
             Global.xmldoc = new XmlDocument();
             Assert.True(Global.loading(TestSupport.LanguageFile("en-US")));
 
@@ -56,6 +54,7 @@ namespace WiPS.Tests {
                 var lingua = TestSupport.Field<ToolStripMenuItem>(form, "linguaToolStripMenuItem");
                 Assert.Equal("Language", lingua.Text);
                 ToolStripMenuItem italiano = lingua.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == "italiano");
+                Assert.Equal(new[] { "English" }, lingua.DropDownItems.Cast<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Text));
 
                 TestSupport.Call(form, "linguaToolStripMenuItem_Click", italiano, EventArgs.Empty);
 
@@ -63,8 +62,7 @@ namespace WiPS.Tests {
                 Assert.Equal("Lingua", lingua.Text);
                 Assert.Equal("Personalizza", TestSupport.Field<ToolStripMenuItem>(form, "personalizzaToolStripMenuItem").Text);
                 Assert.Equal(Global.rootValue, TestSupport.Field<TreeView>(form, "menuTreeView").Nodes[0].Text);
-                Assert.Same(italiano, Global.selectedLanguage);
-                Assert.True(italiano.Checked);
+                Assert.Equal(new[] { "italiano" }, lingua.DropDownItems.Cast<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Text));
             }
         }
 

@@ -48,5 +48,29 @@ namespace WiPS.Tests {
                 Assert.Equal(english, Global.xmlFileName);
             }
         }
+
+        [Fact]
+        public void AfterTheBuilderSavesToAnotherFileTheWatcherFollowsThatFile() {
+            string old = TestSupport.LoadMenu(TestSupport.Menu);
+            string savedAs = Path.Combine(Path.GetDirectoryName(old), "f.xml");
+            TestSupport.UseFormsContext();
+
+            using (var form = new MainForm()) {
+                form.Show();
+                TreeView tree = TestSupport.Field<TreeView>(form, "menuTreeView");
+                TestSupport.WhileShown<BuilderForm>(
+                    () => TestSupport.Call(form, "personalizzaToolStripMenuItem_Click", form, EventArgs.Empty),
+                    builder => TestSupport.WhileShown<Form>(
+                        () => TestSupport.Call(builder, "salvaConNomeToolStripMenuItem_Click", builder, EventArgs.Empty),
+                        dialog => TestSupport.Choose(TestSupport.Field<SaveFileDialog>(builder, "saveFileDialog"), savedAs)));
+                Assert.Equal(savedAs, Global.xmlFileName);
+
+                File.WriteAllText(old, TestSupport.Menu.Replace("Note", "Vecchio"));
+                Assert.False(TestSupport.PumpUntil(() => tree.Nodes[0].Nodes[1].Text != "Note", 3));
+
+                File.WriteAllText(savedAs, TestSupport.Menu.Replace("Note", "Nuovo"));
+                Assert.True(TestSupport.PumpUntil(() => tree.Nodes[0].Nodes[1].Text == "Nuovo", 30));
+            }
+        }
     }
 }
