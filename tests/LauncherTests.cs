@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WiPS;
@@ -67,6 +68,26 @@ namespace WiPS.Tests {
             } finally {
                 Global.langPath = "local";
             }
+        }
+
+        [Fact]
+        public void ASecondCopyShowsTheSingletonMessageAndStartsNoLauncher() {
+            string menu = TestSupport.LoadMenu(TestSupport.Menu);
+            Type program = typeof(Global).Assembly.GetType("WiPS.Program");
+            Global.mf = null;
+            // The test plays the running copy: a named mutex is seen only within one process.
+            // Main names it after the product of wips.exe, not of the test assembly.
+            using (var running = new Mutex(true, typeof(Global).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product)) {
+                TestSupport.WhileShown<Form>(
+                    () => program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { menu } }),
+                    box => {
+                        Assert.Equal("Windows Pen-drive Suite", box.Text);
+                        Assert.Equal(Global.singleton, TestSupport.Field<string>(box, "msgbox_text"));
+                    });
+                running.ReleaseMutex();
+            }
+            ((Mutex)program.GetField("m", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Close();
+            Assert.Null(Global.mf);
         }
 
         [Fact]
