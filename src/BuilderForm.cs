@@ -320,15 +320,14 @@ namespace WiPS {
             Cursor oldCursor = Cursor;
             Cursor = Cursors.WaitCursor;
 
-            // Looks for <configuration> only under the document's first child. If that first child
-            // is an XML declaration, nothing is found and the designer's default tree stays in
-            // place.
-            if (Global.xmldoc.FirstChild != null &&
-                Global.xmldoc.FirstChild.SelectSingleNode("configuration") != null) {
+            // Looks for <configuration> under the root element, also when an XML declaration
+            // comes first. Without it the designer's default tree stays in place.
+            if (Global.xmldoc.DocumentElement != null &&
+                Global.xmldoc.DocumentElement.SelectSingleNode("configuration") != null) {
 
                 // clone del nodo root
                 languageTreeView.Nodes.Clear();
-                XmlNode configurationElement = Global.xmldoc.FirstChild.SelectSingleNode("configuration");
+                XmlNode configurationElement = Global.xmldoc.DocumentElement.SelectSingleNode("configuration");
 
                 // Requires <configuration> to carry an "ide" attribute; otherwise the indexer
                 // returns null and .Value throws.

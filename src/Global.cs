@@ -316,6 +316,9 @@ namespace WiPS {
         [DllImport("shell32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         static extern IntPtr ExtractIcon(IntPtr hInstance, [In()][MarshalAs(UnmanagedType.LPTStr)]String strFileName, uint uiIconIndex);
 
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
+
         /// <summary>
         /// SetLastError lets the caller read the failure reason with Marshal.GetLastWin32Error when
         /// the returned handle is invalid.
@@ -406,14 +409,14 @@ namespace WiPS {
             // find first different point
             int i = 0;
             int j = 0;
-            // i advances over every executable segment, and j advances only when the current entry
-            // segment equals it. When the two paths diverge, j stays put while i runs to the end.
-            // A name that reappears further down the executable path can still advance j, so j
-            // counts matches in order, not a strict common prefix. The comparison uses ==, so it
+            // i and j advance together while the segments are equal, and the walk stops where the
+            // two paths diverge, so j counts the common prefix. The comparison uses ==, so it
             // is ordinal and case-sensitive: "e:" and "E:" do not match.
             while (i < directoryOfExe.Length && j < directoryOfEntryTemp.Length) {
                 if (directoryOfExe[i] == directoryOfEntryTemp[j]) {
                     j++;
+                } else {
+                    break;
                 }
                 i++;
             }
@@ -449,9 +452,10 @@ namespace WiPS {
             Icon vRetVal = null;
             IntPtr hIcon = ExtractIcon(IntPtr.Zero, fileName, (uint)index);
             if (IntPtr.Zero != hIcon) {
-                // Icon.FromHandle wraps the native handle without taking ownership of it.
-                // Disposing the returned Icon does not release that handle.
-                vRetVal = Icon.FromHandle(hIcon);
+                // Icon.FromHandle wraps the native handle without taking ownership of it, so the
+                // returned Icon is a clone that owns its own copy, and the handle is destroyed.
+                vRetVal = (Icon)Icon.FromHandle(hIcon).Clone();
+                DestroyIcon(hIcon);
             }
             return vRetVal;
         }
@@ -509,6 +513,8 @@ namespace WiPS {
                 logger.Error("Invalid command: " + e.Message);
                 vRetVal = false;
             }
+            // The started process runs on; only this object and its handle are released.
+            process.Dispose();
             return vRetVal;
         }
 
@@ -539,7 +545,7 @@ namespace WiPS {
                     Global.xmlFileName = fileName;
                     System.Xml.XmlNode temp;
                     // Configuration
-                    System.Xml.XmlNode configuration = xmldoc.FirstChild.SelectSingleNode("configuration");
+                    System.Xml.XmlNode configuration = xmldoc.DocumentElement.SelectSingleNode("configuration");
                     #region Configurazione
                     if (configuration != null) {
                         if (configuration.Attributes["ide"] != null) {
@@ -807,7 +813,7 @@ namespace WiPS {
                                     ideBMMFile = mainMenu.Attributes["ide"].Value;
                                 }
                             }
-                            if (mainMenu.HasChildNodes) {
+                            if (mainMenu != null && mainMenu.HasChildNodes) {
                                 System.Xml.XmlNode fileMenu = mainMenu.SelectSingleNode("new");
                                 if (fileMenu != null && fileMenu.Attributes["name"] != null && !fileMenu.Attributes["name"].Value.Equals("")) {
                                     bldMMFileNew = fileMenu.Attributes["name"].Value;
@@ -853,7 +859,7 @@ namespace WiPS {
                                     ideBMMEdit = mainMenu.Attributes["ide"].Value;
                                 }
                             }
-                            if (mainMenu.HasChildNodes) {
+                            if (mainMenu != null && mainMenu.HasChildNodes) {
                                 System.Xml.XmlNode editMenu = mainMenu.SelectSingleNode("cut");
                                 if (editMenu != null && editMenu.Attributes["name"] != null && !editMenu.Attributes["name"].Value.Equals("")) {
                                     bldMMEditCut = editMenu.Attributes["name"].Value;
@@ -889,7 +895,7 @@ namespace WiPS {
                                         ideBMMENew = editMenu.Attributes["ide"].Value;
                                     }
                                 }
-                                if (editMenu.HasChildNodes) {
+                                if (editMenu != null && editMenu.HasChildNodes) {
                                     System.Xml.XmlNode newMenu = editMenu.SelectSingleNode("subCategory");
                                     if (newMenu != null && newMenu.Attributes["name"] != null && !newMenu.Attributes["name"].Value.Equals("")) {
                                         bldMMEditNewSubCategory = newMenu.Attributes["name"].Value;
@@ -936,7 +942,7 @@ namespace WiPS {
                                     ideBMMHelp = mainMenu.Attributes["ide"].Value;
                                 }
                             }
-                            if (mainMenu.HasChildNodes) {
+                            if (mainMenu != null && mainMenu.HasChildNodes) {
                                 System.Xml.XmlNode helpMenu = mainMenu.SelectSingleNode("about");
                                 if (helpMenu != null && helpMenu.Attributes["name"] != null && !helpMenu.Attributes["name"].Value.Equals("")) {
                                     bldMMHelpAbout = helpMenu.Attributes["name"].Value;
@@ -1077,15 +1083,15 @@ namespace WiPS {
                                     ideBTCGeneralTab = builderControl.Attributes["ide"].Value;
                                 }
                             }
-                            if (builderControl.HasChildNodes) {
+                            if (builderControl != null && builderControl.HasChildNodes) {
                                 System.Xml.XmlNode generalTab = builderControl.SelectSingleNode("propertyPanel");
-                                if (generalTab.Attributes["ide"] != null) {
+                                if (generalTab != null && generalTab.Attributes["ide"] != null) {
                                     ideBTCGTPropertyPanel = generalTab.Attributes["ide"].Value;
                                 }
                                 if (generalTab != null && generalTab.Attributes["name"] != null && !generalTab.Attributes["name"].Value.Equals("")) {
                                     bldTCGTPPName = generalTab.Attributes["name"].Value;
                                 }
-                                if (generalTab.HasChildNodes) {
+                                if (generalTab != null && generalTab.HasChildNodes) {
                                     System.Xml.XmlNode generalPanel = generalTab.SelectSingleNode("name");
                                     if (generalPanel != null && generalPanel.Attributes["name"] != null && !generalPanel.Attributes["name"].Value.Equals("")) {
                                         bldTCGTPPNameName = generalPanel.Attributes["name"].Value;
@@ -1094,7 +1100,7 @@ namespace WiPS {
                                         }
                                     }
                                     generalPanel = generalTab.SelectSingleNode("path");
-                                    if (generalPanel.Attributes["ide"] != null) {
+                                    if (generalPanel != null && generalPanel.Attributes["ide"] != null) {
                                         ideBTCGTPPPath = generalPanel.Attributes["ide"].Value;
                                     }
                                     if (generalPanel != null && generalPanel.Attributes["name"] != null && !generalPanel.Attributes["name"].Value.Equals("")) {
@@ -1104,7 +1110,7 @@ namespace WiPS {
                                         bldTCGTPPNamePathButton = generalPanel.Attributes["button"].Value;
                                     }
                                     generalPanel = generalTab.SelectSingleNode("icon");
-                                    if (generalPanel.Attributes["ide"] != null) {
+                                    if (generalPanel != null && generalPanel.Attributes["ide"] != null) {
                                         ideBTCGTPPIcon = generalPanel.Attributes["ide"].Value;
                                     }
                                     if (generalPanel != null && generalPanel.Attributes["name"] != null && !generalPanel.Attributes["name"].Value.Equals("")) {
@@ -1122,59 +1128,59 @@ namespace WiPS {
                                     ideBTCLanguageTab = builderControl.Attributes["ide"].Value;
                                 }
                             }
-                            if (builderControl.HasChildNodes) {
+                            if (builderControl != null && builderControl.HasChildNodes) {
                                 System.Xml.XmlNode languageTab = builderControl.SelectSingleNode("elementsPanel");
-                                if (languageTab.Attributes["ide"] != null) {
+                                if (languageTab != null && languageTab.Attributes["ide"] != null) {
                                     ideBTCLTElementsPanel = languageTab.Attributes["ide"].Value;
                                 }
                                 if (languageTab != null && languageTab.Attributes["name"] != null && !languageTab.Attributes["name"].Value.Equals("")) {
                                     bldTCLTEPName = languageTab.Attributes["name"].Value;
                                 }
-                                if (languageTab.HasChildNodes) {
+                                if (languageTab != null && languageTab.HasChildNodes) {
                                     System.Xml.XmlNode languagePanel = languageTab.SelectSingleNode("ideLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPIde = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPIdeName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("nameLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPName = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPNameName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("tipLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPTip = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPTipName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("titleLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPTitle = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPTitleName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("buttonLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPButton = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPButtonName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("valueLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPValue = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
                                         bldTCLTEPValueName = languagePanel.Attributes["name"].Value;
                                     }
                                     languagePanel = languageTab.SelectSingleNode("indexLabel");
-                                    if (languagePanel.Attributes["ide"] != null) {
+                                    if (languagePanel != null && languagePanel.Attributes["ide"] != null) {
                                         ideBTCLTEPIndex = languagePanel.Attributes["ide"].Value;
                                     }
                                     if (languagePanel != null && languagePanel.Attributes["name"] != null && !languagePanel.Attributes["name"].Value.Equals("")) {
@@ -1326,8 +1332,8 @@ namespace WiPS {
                 logger.Info("\"" + fileName + "\" loaded!");
                 vRetVal = true;
 
-            } catch (System.Xml.XmlException e) {
-                logger.Error("Error in XML parsing: " + e.Message);
+            } catch (Exception e) when (e is System.Xml.XmlException || e is System.IO.IOException || e is UnauthorizedAccessException) {
+                logger.Error("Error in XML reading: " + e.Message);
                 logger.Warn("Error in \"" + fileName + "\" loading");
                 logger.Info("The document is empty");
                 // xmlFileName is not cleared here and still names the last file that loaded

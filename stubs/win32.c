@@ -1,13 +1,13 @@
 /*
  * Stand-in for the Windows API that WiPS calls through P/Invoke, for running under Mono where
- * there is no kernel32 or shell32. src/App.config (wips.exe.config) maps "kernel32",
- * "kernel32.dll" and "shell32.dll" to this library, which the build compiles with gcc.
+ * there is no kernel32, shell32 or user32. src/App.config (wips.exe.config) maps "kernel32",
+ * "kernel32.dll", "shell32.dll" and "user32.dll" to this library, which the build compiles with gcc.
  *
  * FindFirstFile, FindNextFile and FindClose list the names of a folder that match a pattern, as
  * the Win32 calls do (case-insensitive), in the ANSI layout of WIN32_FIND_DATA: Mono marshals
  * CharSet.Auto strings as UTF-8 on Unix. Mono reads Marshal.GetLastWin32Error from errno, so
  * errno carries the Win32 error codes. ExtractIcon answers "no icon": there is no icon to
- * extract from Windows executables here.
+ * extract from Windows executables here, and DestroyIcon has none to free.
  */
 #define _GNU_SOURCE
 #include <dirent.h>
@@ -140,4 +140,10 @@ int FindClose(void *hFindFile)
 void *ExtractIcon(void *hInst, const char *lpszExeFileName, uint32_t nIconIndex)
 {
     return NULL;
+}
+
+/* No icon is ever handed out, so there is nothing to destroy. */
+int DestroyIcon(void *hIcon)
+{
+    return 1;
 }

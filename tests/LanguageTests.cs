@@ -68,7 +68,8 @@ namespace WiPS.Tests {
 
         [Fact]
         public void EditingAValueInTheBuilderLinguaTabAndSavingWritesItIntoTheFile() {
-            string file = TestSupport.LoadMenu(File.ReadAllText(TestSupport.LanguageFile("it-IT")));
+            // The file begins with an XML declaration, as the builder writes it for a new menu.
+            string file = TestSupport.LoadMenu("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + File.ReadAllText(TestSupport.LanguageFile("it-IT")));
 
             using (var builder = new BuilderForm()) {
                 builder.Show();
@@ -112,17 +113,40 @@ namespace WiPS.Tests {
         }
 
         [Fact]
-        public void AFileWithAnXmlDeclarationLoadsButItsTextsAreNotRead() {
+        public void AFileWithAnXmlDeclarationOrACommentBeforeTheRootLoadsWithItsTexts() {
             Global.exitButton = "Esci";
 
             string file = TestSupport.LoadMenu("<?xml version=\"1.0\"?>" + Configuration("<bottomMenu ide=\"Pulsantiera\"><exitButton ide=\"Pulsante esci\">Quit</exitButton></bottomMenu>"));
 
-            Assert.Equal("Esci", Global.exitButton);
+            Assert.Equal("Quit", Global.exitButton);
             Assert.Equal(file, Global.xmlFileName);
+
+            TestSupport.LoadMenu("<!-- menu -->" + Configuration("<bottomMenu ide=\"Pulsantiera\"><exitButton ide=\"Pulsante esci\">Close</exitButton></bottomMenu>"));
+            Assert.Equal("Close", Global.exitButton);
         }
 
         [Fact]
-        public void AWrongRootOrABrokenFileIsNotTakenAsTheMenu() {
+        public void ABuilderSectionWithPartsLeftOutLoadsTheTextsItHas() {
+            // No file or help menu, an edit menu without new, a general tab without its panel and
+            // no language tab.
+            TestSupport.LoadMenu(Configuration("<builder ide=\"Builder\"><mainMenu ide=\"Menu\"><edit name=\"Edita\"><cut name=\"Taglia\" /></edit></mainMenu>" +
+                "<tabControl ide=\"Schede\"><generalTab name=\"Generale\"><other /></generalTab></tabControl></builder>"));
+            Assert.Equal("Edita", Global.bldMMEdit);
+            Assert.Equal("Generale", Global.bldTCGTName);
+
+            // No edit menu, no general tab, and an elements panel with one label.
+            TestSupport.LoadMenu(Configuration("<builder ide=\"Builder\"><mainMenu ide=\"Menu\"><help name=\"Aiuto\" /></mainMenu>" +
+                "<tabControl ide=\"Schede\"><languageTab name=\"Lingue\"><elementsPanel name=\"Elementi\"><ideLabel name=\"Etichetta\" /></elementsPanel></languageTab></tabControl></builder>"));
+            Assert.Equal("Aiuto", Global.bldMMHelp);
+            Assert.Equal("Etichetta", Global.bldTCLTEPIdeName);
+
+            // A property panel with its name box only.
+            TestSupport.LoadMenu(Configuration("<builder ide=\"Builder\"><tabControl ide=\"Schede\"><generalTab name=\"Generale\"><propertyPanel name=\"Proprietà\"><name name=\"Titolo\" /></propertyPanel></generalTab></tabControl></builder>"));
+            Assert.Equal("Titolo", Global.bldTCGTPPNameName);
+        }
+
+        [Fact]
+        public void AWrongRootABrokenOrAMissingFileIsNotTakenAsTheMenu() {
             string menu = TestSupport.LoadMenu(Configuration(""));
             string folder = Path.GetDirectoryName(menu);
 
@@ -133,6 +157,9 @@ namespace WiPS.Tests {
 
             File.WriteAllText(Path.Combine(folder, "en-US.xml"), "<start><files>");
             Assert.False(Global.loading(Path.Combine(folder, "en-US.xml")));
+            Assert.True(Global.hasEmptyDoc);
+
+            Assert.False(Global.loading(Path.Combine(folder, "de-DE.xml")));
             Assert.True(Global.hasEmptyDoc);
         }
     }
