@@ -26,6 +26,11 @@ namespace WiPS
         /// </summary>
         private readonly Logger logger = LogManager.GetCurrentClassLogger();
 
+        /// <summary>
+        /// The tooltip of the search results list.
+        /// </summary>
+        private ToolTip listViewToolTip;
+
         #endregion
 
         #region Constructors and Destructors
@@ -47,7 +52,7 @@ namespace WiPS
             this.TransparencyKey = Color.FromArgb(100, 0, 50);
             this.BackColor = Color.FromArgb(100, 0, 50);
 
-            this.Opacity = 60d;
+            this.Opacity = 0.6d;
 
             this.BackgroundImage = Properties.Resources.main_bg;
             this.esciButton.BackgroundImage = Properties.Resources.exit_off;
@@ -205,6 +210,7 @@ namespace WiPS
                 e.Graphics.DrawImage(
                     bgImg, 
                     new Rectangle(0, e.Node.Bounds.Y, bgImg.Width, e.Node.Bounds.Height));
+                bgImg.Dispose();
             }
 
             Image directoryImg = null;
@@ -226,6 +232,7 @@ namespace WiPS
                 if (tmp != null)
                 {
                     directoryImg = tmp.ToBitmap();
+                    tmp.Dispose();
                 }
                 else if (e.Node != null && this.menuTreeView != null && this.menuTreeView.ImageList != null)
                 {
@@ -244,6 +251,8 @@ namespace WiPS
                 e.Graphics.DrawImage(
                     directoryImg, 
                     new Rectangle(e.Node.Bounds.X - 16, e.Node.Bounds.Y, 16, 16));
+                // Each paint gets its own image, also from the image list, so it is released here.
+                directoryImg.Dispose();
             }
 
             Font nodeFont = e.Node.NodeFont;
@@ -269,6 +278,7 @@ namespace WiPS
                 e.Graphics.DrawImage(
                     bgImg, 
                     new Rectangle(0, e.Item.Bounds.Y, bgImg.Width, e.Item.Bounds.Height));
+                bgImg.Dispose();
             }
 
             Image directoryImg = null;
@@ -283,6 +293,7 @@ namespace WiPS
                 if (tmp != null)
                 {
                     directoryImg = tmp.ToBitmap();
+                    tmp.Dispose();
                 }
                 else if (e.Item != null && this.listViewSearcher != null && this.listViewSearcher.LargeImageList != null)
                 {
@@ -299,6 +310,7 @@ namespace WiPS
                 e.Graphics.DrawImage(
                     directoryImg, 
                     new Rectangle(e.Item.Bounds.X - 16, e.Item.Bounds.Y, 16, 16));
+                directoryImg.Dispose();
             }
 
             Font itemFont = e.Item.Font;
@@ -397,9 +409,9 @@ namespace WiPS
 
                             this.navigateNode(childNode);
 
-                            // This steps the cursor back out, mirroring the descent above. The
-                            // root has no parent, so the cursor stays on the root.
-                            if (Global.selectedNode.Parent != null)
+                            // This steps the cursor back out of a group entered above. The root
+                            // has no parent, so the cursor stays on the root.
+                            if (childNode.Attributes["name"] != null && Global.selectedNode.Parent != null)
                             {
                                 this.menuTreeView.SelectedNode = Global.selectedNode = Global.selectedNode.Parent;
                             }
@@ -513,8 +525,9 @@ namespace WiPS
         private void fileSystemWatcher_Changed(object sender, FileSystemEventArgs e)
         {
             // The watcher's SynchronizingObject is this form, so these events arrive on the UI
-            // thread. That is why the tree can be rebuilt directly here.
-            Global.xmldoc.Load(e.FullPath);
+            // thread. That is why the tree can be rebuilt directly here. A file that is missing
+            // or not readable yet leaves an empty document, and the tree is hidden.
+            Global.loading(e.FullPath);
             repaint();
             this.fillTreeView();
             Console.WriteLine("File: " + e.FullPath + " " + e.ChangeType);
@@ -874,6 +887,7 @@ namespace WiPS
             // Salva con nome may change the menu file, so the watcher then follows that file.
             this.fileSystemWatcher.EnableRaisingEvents = false;
             buildForm.ShowDialog(this);
+            buildForm.Dispose();
             this.watchMenuFile();
 
             // readding the event handler to close the form on deactivation
@@ -919,6 +933,9 @@ namespace WiPS
                 {
                     this.fileSearcherBackgroundWorker.CancelAsync();
                 }
+
+                // A search parked while the worker was busy is dropped with the rest.
+                Global.requestPending = null;
 
                 if (this.listViewSearcher != null)
                 {
@@ -1014,12 +1031,12 @@ namespace WiPS
                 var findFileData = new WIN32_FIND_DATA();
                 var dirStack = new Stack<DirectoryInfo>();
 
-                if (dir.Equals(Environment.SpecialFolder.ApplicationData.ToString())
-                    || dir.Equals(Environment.SpecialFolder.CommonApplicationData.ToString())
-                    || dir.Equals(Environment.SpecialFolder.Cookies.ToString())
-                    || dir.Equals(Environment.SpecialFolder.InternetCache.ToString())
-                    || dir.Equals(Environment.SpecialFolder.System.ToString())
-                    || dir.Equals(Environment.SpecialFolder.Templates.ToString()))
+                if (dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData))
+                    || dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData))
+                    || dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.Cookies))
+                    || dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache))
+                    || dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.System))
+                    || dir.Equals(Environment.GetFolderPath(Environment.SpecialFolder.Templates)))
                 {
                     return;
                 }
@@ -1159,12 +1176,12 @@ namespace WiPS
                                     // Hidden folders are left out along with them.
                                     if ((subDir.Attributes & FileAttributes.Hidden) == 0 
                                         && (subDir.Attributes & FileAttributes.ReparsePoint) == 0
-                                        && !dir.Equals(Environment.SpecialFolder.ApplicationData.ToString())
-                                        && !dir.Equals(Environment.SpecialFolder.CommonApplicationData.ToString())
-                                        && !dir.Equals(Environment.SpecialFolder.Cookies.ToString())
-                                        && !dir.Equals(Environment.SpecialFolder.InternetCache.ToString())
-                                        && !dir.Equals(Environment.SpecialFolder.System.ToString())
-                                        && !dir.Equals(Environment.SpecialFolder.Templates.ToString()))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.Cookies))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.System))
+                                        && !subDir.FullName.Equals(Environment.GetFolderPath(Environment.SpecialFolder.Templates)))
                                     {
                                         // Using a stack makes the walk depth-first. The most
                                         // recently pushed subdirectory is searched next.
@@ -1262,7 +1279,7 @@ namespace WiPS
 
                     var fileVersionInfo = FileVersionInfo.GetVersionInfo(progress.FullName);
 
-                    if (fileVersionInfo != null && !fileVersionInfo.Equals(string.Empty))
+                    if (fileVersionInfo != null && !string.IsNullOrEmpty(fileVersionInfo.FileDescription))
                     {
                         nuovoFileTrovato.ToolTipText = fileVersionInfo.FileDescription;
                     }
@@ -1322,7 +1339,8 @@ namespace WiPS
         /// <param name="e">The event args.</param>
         private void listViewSearcher_MouseHover(object sender, EventArgs e)
         {
-            var toolTip1 = new ToolTip();
+            // One tooltip serves every hover; the form's components dispose of it.
+            var toolTip1 = this.listViewToolTip ?? (this.listViewToolTip = new ToolTip(this.components));
             toolTip1.UseAnimation = true;
             toolTip1.SetToolTip(this.listViewSearcher, "Windows Pen-drive Suite");
         }

@@ -92,17 +92,25 @@ namespace WiPS
                     if (Global.hasEmptyDoc && !Global.lang.Equals("it-IT"))
                     {
                         // Built from the language path, which may have been replaced by the
-                        // argument's folder above.
-                        file = Global.exeDirectory + Path.DirectorySeparatorChar + Global.langPath + Path.DirectorySeparatorChar + "en-US.xml";
+                        // argument's folder above; an absolute folder is taken as it stands.
+                        file = Path.Combine(Global.exeDirectory, Global.langPath, "en-US.xml");
                         Global.hasEmptyDoc = !File.Exists(file) || !Global.loading(file);
                     }
                     // The loaded file's name decides the culture, so after an en-US fallback the
-                    // application culture becomes en-US.
+                    // application culture becomes en-US. A name that is no culture keeps the
+                    // system's.
                     if (!Global.lang.Equals(Path.GetFileNameWithoutExtension(file)))
                     {
-                        CultureInfo currentCulture = new CultureInfo(Path.GetFileNameWithoutExtension(file));
-                        Application.CurrentCulture = currentCulture;
-                        Global.cultureInfo = currentCulture;
+                        try
+                        {
+                            CultureInfo currentCulture = new CultureInfo(Path.GetFileNameWithoutExtension(file));
+                            Application.CurrentCulture = currentCulture;
+                            Global.cultureInfo = currentCulture;
+                        }
+                        catch (ArgumentException ex)
+                        {
+                            logger.ErrorException("Language not supported", ex);
+                        }
                     }
                     if (!Global.lang.Equals(Path.GetFileNameWithoutExtension(file)))
                     {

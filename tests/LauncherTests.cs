@@ -65,6 +65,12 @@ namespace WiPS.Tests {
                 Assert.Equal(menu, Global.xmlFileName);
                 Assert.Equal(folder, Global.langPath);
                 Assert.Equal("Notes", Global.xmldoc.SelectSingleNode("/start/files/file/@name").Value);
+
+                // A name that is no culture keeps the system's culture.
+                string other = Path.Combine(folder, "menu.xml");
+                File.Copy(menu, other);
+                TestSupport.RunMain(other);
+                Assert.Equal(other, Global.xmlFileName);
             } finally {
                 Global.langPath = "local";
             }
@@ -92,7 +98,8 @@ namespace WiPS.Tests {
 
         [Fact]
         public void SplashCreatesTheLauncherWithTheTreeOfTheLoadedMenu() {
-            TestSupport.LoadMenu(TestSupport.Menu);
+            // A nameless <files> adds its entries to the group around it.
+            TestSupport.LoadMenu(TestSupport.Menu.Replace("<file name=\"Shell\">", "<files><file name=\"Shell\">").Replace("sh.ico</icon></file>", "sh.ico</icon></file></files>"));
             Global.mf = null;
 
             Application.Run(new Splash());

@@ -26,6 +26,24 @@ namespace WiPS.Tests {
         }
 
         [Fact]
+        public void DeletingTheMenuFileHidesTheTreeAndCreatingItAgainShowsIt() {
+            string file = TestSupport.LoadMenu(TestSupport.Menu);
+            TestSupport.UseFormsContext();
+
+            using (var form = new MainForm()) {
+                form.Show();
+                TreeView tree = TestSupport.Field<TreeView>(form, "menuTreeView");
+
+                File.Delete(file);
+                Assert.True(TestSupport.PumpUntil(() => !tree.Visible, 30));
+                Assert.True(Global.hasEmptyDoc);
+
+                File.WriteAllText(file, TestSupport.Menu.Replace("Note", "Nuovo"));
+                Assert.True(TestSupport.PumpUntil(() => tree.Visible && tree.Nodes[0].Nodes[1].Text == "Nuovo", 30));
+            }
+        }
+
+        [Fact]
         public void AfterALanguageSwitchTheWatcherFollowsTheNewlyLoadedFile() {
             string italian = TestSupport.LoadMenu(TestSupport.Menu);
             string english = Path.Combine(Path.GetDirectoryName(italian), "en-US.xml");
