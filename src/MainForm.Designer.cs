@@ -262,7 +262,7 @@ namespace WiPS
             this.ricercaTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.ricercaTextBox, "ricercaTextBox");
             this.ricercaTextBox.Name = "ricercaTextBox";
-            this.ricercaTextBox.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.ricercaTextBox.TextChanged += new System.EventHandler(this.ricercaTextBox_TextChanged);
             // 
             // fileSearcherBackgroundWorker
             // 

@@ -333,8 +333,7 @@ namespace WiPS
         /// <param name="e">The event args.</param>
         private void menuTreeView_DoubleClick(object sender, EventArgs e)
         {
-            TreeNode tmp = this.menuTreeView.SelectedNode;
-            if (tmp != null && this.menuTreeView.SelectedNode != null
+            if (this.menuTreeView.SelectedNode != null
                 && this.menuTreeView.SelectedNode.Tag != null)
             {
                 // Only nodes built from a "file" element carry a Tag. Group nodes are ignored, and
@@ -923,7 +922,7 @@ namespace WiPS
                 ToolTipIcon.Info);
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void ricercaTextBox_TextChanged(object sender, EventArgs e)
         {
             // An empty box means the search is being abandoned. Any running worker is told to
             // stop, and the tree view comes back.
@@ -1162,13 +1161,13 @@ namespace WiPS
                         // into.
                         if (searchOption == SearchOption.AllDirectories)
                         {
-                            var folders = new DirectoryInfo(dir);
+                            var currentDirectory = new DirectoryInfo(dir);
                             try
                             {
                                 // excluding subdirectories that have the hidden attribute set, the reparse point attribute
                                 // (folder contains source information like in the junctions of the new vista install)
                                 // and also excluding system directories, for this c: must be excluded in the configuration
-                                var subDirs = folders.GetDirectories();
+                                var subDirs = currentDirectory.GetDirectories();
                                 foreach (DirectoryInfo subDir in subDirs)
                                 {
                                     // Reparse points are left out so that junctions are not
@@ -1214,11 +1213,11 @@ namespace WiPS
         {
             if (e.UserState != null)
             {
-                var progress = (FileInfo)e.UserState;
+                var foundFile = (FileInfo)e.UserState;
                 var nuovoFileTrovato = new ListViewItem();
 
-                nuovoFileTrovato.Text = progress.Name;
-                nuovoFileTrovato.Tag = progress;
+                nuovoFileTrovato.Text = foundFile.Name;
+                nuovoFileTrovato.Tag = foundFile;
 
                 // The placeholder row sits at index 0 until the first real result arrives. It is
                 // removed only once, when that first match comes in.
@@ -1232,7 +1231,7 @@ namespace WiPS
                 // directory first, then a system entry, then a reparse point, then an .exe, and
                 // finally the default group. Each group is created the first time something falls
                 // into it.
-                if ((progress.Attributes & FileAttributes.Directory) != 0)
+                if ((foundFile.Attributes & FileAttributes.Directory) != 0)
                 {
                     if (this.listViewSearcher.Groups["Directory"] == null)
                     {
@@ -1240,19 +1239,19 @@ namespace WiPS
                             new ListViewGroup("Directory", Global.researchDirectoryHeader));
                     }
 
-                    nuovoFileTrovato.ToolTipText = "Path: " + progress.FullName;
+                    nuovoFileTrovato.ToolTipText = "Path: " + foundFile.FullName;
 
                     this.listViewSearcher.Groups["Directory"].Items.Add(nuovoFileTrovato);
                 }
-                else if ((progress.Attributes & FileAttributes.System) != 0)
+                else if ((foundFile.Attributes & FileAttributes.System) != 0)
                 {
                     if (this.listViewSearcher.Groups["System"] == null)
                     {
                         this.listViewSearcher.Groups.Add(new ListViewGroup("System", Global.researchSystemHeader));
                     }
 
-                    var systemFileVersionInfo = FileVersionInfo.GetVersionInfo(progress.FullName);
-                    nuovoFileTrovato.ToolTipText = "Path: " + progress.FullName
+                    var systemFileVersionInfo = FileVersionInfo.GetVersionInfo(foundFile.FullName);
+                    nuovoFileTrovato.ToolTipText = "Path: " + foundFile.FullName
                                                    +
                                                    (systemFileVersionInfo != null
                                                         ? "\n" + systemFileVersionInfo.FileDescription
@@ -1260,24 +1259,24 @@ namespace WiPS
 
                     this.listViewSearcher.Groups["System"].Items.Add(nuovoFileTrovato);
                 }
-                else if ((progress.Attributes & FileAttributes.ReparsePoint) != 0)
+                else if ((foundFile.Attributes & FileAttributes.ReparsePoint) != 0)
                 {
                     if (this.listViewSearcher.Groups["Link"] == null)
                     {
                         this.listViewSearcher.Groups.Add(new ListViewGroup("Link", Global.researchLinkHeader));
                     }
 
-                    nuovoFileTrovato.ToolTipText = "Path: " + progress.FullName;
+                    nuovoFileTrovato.ToolTipText = "Path: " + foundFile.FullName;
                     this.listViewSearcher.Groups["Link"].Items.Add(nuovoFileTrovato);
                 }
-                else if (progress.Extension.ToLower().Equals(".exe"))
+                else if (foundFile.Extension.ToLower().Equals(".exe"))
                 {
                     if (this.listViewSearcher.Groups["Programs"] == null)
                     {
                         this.listViewSearcher.Groups.Add(new ListViewGroup("Programs", Global.researchProgramsHeader));
                     }
 
-                    var fileVersionInfo = FileVersionInfo.GetVersionInfo(progress.FullName);
+                    var fileVersionInfo = FileVersionInfo.GetVersionInfo(foundFile.FullName);
 
                     if (fileVersionInfo != null && !string.IsNullOrEmpty(fileVersionInfo.FileDescription))
                     {
@@ -1285,7 +1284,7 @@ namespace WiPS
                     }
                     else
                     {
-                        nuovoFileTrovato.ToolTipText = "Path: " + progress.FullName;
+                        nuovoFileTrovato.ToolTipText = "Path: " + foundFile.FullName;
                     }
 
                     this.listViewSearcher.Groups["Programs"].Items.Add(nuovoFileTrovato);
@@ -1297,7 +1296,7 @@ namespace WiPS
                         this.listViewSearcher.Groups.Add(new ListViewGroup("Default", Global.researchDefaultHeader));
                     }
 
-                    nuovoFileTrovato.ToolTipText = "Path: " + progress.FullName;
+                    nuovoFileTrovato.ToolTipText = "Path: " + foundFile.FullName;
                     this.listViewSearcher.Groups["Default"].Items.Add(nuovoFileTrovato);
                 }
 
@@ -1340,9 +1339,9 @@ namespace WiPS
         private void listViewSearcher_MouseHover(object sender, EventArgs e)
         {
             // One tooltip serves every hover; the form's components dispose of it.
-            var toolTip1 = this.listViewToolTip ?? (this.listViewToolTip = new ToolTip(this.components));
-            toolTip1.UseAnimation = true;
-            toolTip1.SetToolTip(this.listViewSearcher, "Windows Pen-drive Suite");
+            var toolTip = this.listViewToolTip ?? (this.listViewToolTip = new ToolTip(this.components));
+            toolTip.UseAnimation = true;
+            toolTip.SetToolTip(this.listViewSearcher, "Windows Pen-drive Suite");
         }
 
         /// <summary>
