@@ -1291,7 +1291,7 @@ namespace WiPS {
             this.Name = "BuilderForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "[Wi]PS Builder";
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.MainForm_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.BuilderForm_Closing);
             this.mainToolStripContainer.BottomToolStripPanel.ResumeLayout(false);
             this.mainToolStripContainer.BottomToolStripPanel.PerformLayout();
             this.mainToolStripContainer.ContentPanel.ResumeLayout(false);

@@ -781,8 +781,8 @@ namespace WiPS {
         /// tree and held until paste reattaches them.
         /// </summary>
         private void tagliaToolStripMenuItem_Click(object sender, EventArgs e) {
-            // Relies on the root tag's key being "root"; that match is what skips the root node.
-            if (!((BuilderTreeNodeValue)Global.selectedNode.Tag).key.Equals("root")) {
+            // The root tag's key is Global.rootKey; that match is what skips the root node.
+            if (!((BuilderTreeNodeValue)Global.selectedNode.Tag).key.Equals(Global.rootKey)) {
                 Global.inMemoryNode = Global.selectedNode;
                 Global.inMemoryXmlNode = Global.selectedXmlNode;
                 Global.inMemory = true;
@@ -891,7 +891,7 @@ namespace WiPS {
             if (!Global.selectedNode.Text.Equals(propertyNomeTextBox.Text)) {
                 Global.selectedNode.Text = propertyNomeTextBox.Text;
 
-                if ((BuilderTreeNodeValue)Global.selectedNode.Tag != null &&
+                if (Global.selectedNode.Tag != null &&
                     ((BuilderTreeNodeValue)Global.selectedNode.Tag).xmlElement != null) {
 
                     XmlAttribute name = ((BuilderTreeNodeValue)Global.selectedNode.Tag).xmlElement.Attributes["name"];
@@ -1156,7 +1156,7 @@ namespace WiPS {
         /// Prompts only when changes are pending. Yes closes only if the save succeeds, so
         /// cancelling the save dialog keeps the form open.
         /// </summary>
-        private void MainForm_Closing(object sender, CancelEventArgs e) {
+        private void BuilderForm_Closing(object sender, CancelEventArgs e) {
             if (Global.isChanged) {
                 switch (MessageBox.Show("Il file non è stato salvato, vuoi salvarlo prima di uscire?",
                             "Esci",
