@@ -18,7 +18,7 @@ namespace WiPS
 
             // Named after the product, so a second copy gets isNew false and only shows the
             // warning box.
-            m = new System.Threading.Mutex(true, Application.ProductName, out isNew);
+            mutex = new System.Threading.Mutex(true, Application.ProductName, out isNew);
             if (isNew)
             {
                 // Help is only shown for a first copy and skips all language setup, splash and
@@ -120,8 +120,8 @@ namespace WiPS
                     // configuration is built so later code finds those nodes.
                     if (Global.hasEmptyDoc)
                     {
-                        XmlNode primal = Global.xmldoc.CreateNode(XmlNodeType.XmlDeclaration, "", "");
-                        Global.xmldoc.AppendChild(primal);
+                        XmlNode declaration = Global.xmldoc.CreateNode(XmlNodeType.XmlDeclaration, "", "");
+                        Global.xmldoc.AppendChild(declaration);
                         XmlElement root = Global.xmldoc.CreateElement("", "start", "");
                         XmlElement node = Global.xmldoc.CreateElement("", "files", "");
                         root.AppendChild(node);
@@ -147,6 +147,6 @@ namespace WiPS
         /// Held in a static field for the whole run so the named mutex stays owned until the
         /// process exits.
         /// </summary>
-        static Mutex m;
+        static Mutex mutex;
     }
 }

@@ -92,7 +92,7 @@ namespace WiPS.Tests {
                     });
                 running.ReleaseMutex();
             }
-            ((Mutex)program.GetField("m", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Close();
+            ((Mutex)program.GetField("mutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Close();
             Assert.Null(Global.mf);
         }
 

@@ -63,7 +63,7 @@ namespace WiPS.Tests {
                 program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
             } finally {
                 Application.Idle -= closeLauncher;
-                var mutex = (Mutex)program.GetField("m", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                var mutex = (Mutex)program.GetField("mutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 mutex.ReleaseMutex();
                 mutex.Close();
             }
