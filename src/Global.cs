@@ -287,11 +287,6 @@ namespace WiPS {
         public static string langPath = "local";
 
         /// <summary>
-        /// The selected language.
-        /// </summary>
-        public static ToolStripMenuItem selectedLanguage = null;
-
-        /// <summary>
         /// The selected node.
         /// </summary>
         public static TreeNode selectedNode = null;

@@ -74,8 +74,6 @@ namespace WiPS
                 Global.beforeLoading, 
                 ToolTipIcon.Info);
 
-            // The language menu must be built before the tree is filled, because repaint is where
-            // Global.selectedLanguage gets set.
             this.repaint();
 
             this.fillTreeView();
@@ -128,9 +126,8 @@ namespace WiPS
 
                     if (currentLanguage.selected)
                     {
-                        // The item for the selected language is checked and remembered.
+                        // The item for the selected language is checked.
                         newLanguageMenuItem.Checked = true;
-                        Global.selectedLanguage = newLanguageMenuItem;
                     }
 
                     this.linguaToolStripMenuItem.DropDownItems.Add(newLanguageMenuItem);
